@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ProneAndStand : MonoBehaviour {
+	public GameObject ColiderZAxis;
+
+	public void EnablleColiderZAxis () {
+		ColiderZAxis.SetActive (true);
+	}
+}
